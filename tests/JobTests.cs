@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -202,7 +203,7 @@ public class JobTests : IDisposable
         Assert.True(quit);
     }
 
-    System.Collections.Generic.IEnumerable<string> Lines(string line)
+    IEnumerable<string> Lines(string line)
     {
         return log.ToString().Split(Environment.NewLine).Where(l => l == line);
     }
