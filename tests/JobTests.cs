@@ -56,6 +56,8 @@ public class JobTests : IDisposable
         nulis.OnRest();
         Assert.All(new[] { Get<TextMesh>("Text1").text, Get<TextMesh>("Text2").text, Get<Text>("InptText1").text, Get<Text>("InptText2").text }, Assert.Empty);
         Assert.False(Shown("Panel2"));
+        nulis.OnClick();
+        Assert.All(new[] { Get<TextMesh>("Text1").text, Get<TextMesh>("Text2").text }, Assert.Empty);
     }
 
     [Fact]
@@ -181,13 +183,16 @@ public class JobTests : IDisposable
         PlayerLoop.Play(0.02f);
         capture.DelengBanner();
         capture.DelengBanner();
+        PlayerLoop.Play(0.02f);
         Assert.Single(Lines("HandleAdLoaded event received"));
         capture.OnCapture();
         PlayerLoop.Play(1);
         capture.DelengBanner();
+        PlayerLoop.Play(0.02f);
         Assert.Equal(2, Lines("HandleAdLoaded event received").Count());
 
         capture.reqInters();
+        PlayerLoop.Play(0.02f);
         Assert.Single(Lines("HandleInterstitialLoaded event received"));
         Assert.Single(Lines("HandleInterstitialOpened event received"));
     }

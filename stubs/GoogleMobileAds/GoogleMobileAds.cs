@@ -1,7 +1,9 @@
 // Stand-in for the Google Mobile Ads (AdMob) Unity plugin, a service that can't be had here: no
-// network and nothing drawn. An ad loads at once, and showing it opens it.
+// network and nothing drawn. As with the real plugin, an ad loads later, here on the next frame, and
+// showing it opens it.
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace GoogleMobileAds.Api
 {
@@ -106,6 +108,11 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request)
         {
+            new GameObject("AdLoader").AddComponent<AdLoader>().ad = this;
+        }
+
+        internal void Loaded()
+        {
             loaded = true;
             if (OnAdLoaded != null)
             {
@@ -124,6 +131,18 @@ namespace GoogleMobileAds.Api
             {
                 OnAdOpening(this, EventArgs.Empty);
             }
+        }
+    }
+
+    // Finishes an ad's load on the next frame, then leaves the scene.
+    class AdLoader : MonoBehaviour
+    {
+        public Ad ad;
+
+        void Update()
+        {
+            ad.Loaded();
+            Destroy(gameObject);
         }
     }
 

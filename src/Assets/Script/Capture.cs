@@ -225,6 +225,7 @@ public class Capture : MonoBehaviour
     public void HandleInterstitialLoaded(object sender, EventArgs args)
     {
         print("HandleInterstitialLoaded event received");
+        ShowInterstitial();
     }
 
     public void HandleInterstitialFailedToLoad(object sender, AdFailedToLoadEventArgs args)

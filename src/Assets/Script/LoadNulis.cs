@@ -121,6 +121,8 @@ public class LoadNulis : MonoBehaviour
     {
         inptText1.text = string.Empty;
         inptText2.text = string.Empty;
+        inputDigit1.text = string.Empty;
+        inputDigit2.text = string.Empty;
         text1.text = string.Empty;
         text2.text = string.Empty;
         panel2.SetActive(false);
