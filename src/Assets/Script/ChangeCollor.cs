@@ -16,15 +16,6 @@ public class ChangeCollor : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-       Renderer hari = GetComponent<Renderer>();
-       Renderer india = GetComponent<Renderer>();
-       Renderer tri = GetComponent<Renderer>();
-        Renderer ul = GetComponent<Renderer>();
-        Renderer nic = GetComponent<Renderer>();
-        Renderer ten = GetComponent<Renderer>();
-        Renderer good = GetComponent<Renderer>();
-        Renderer sen = GetComponent<Renderer>();
-        Renderer grou = GetComponent<Renderer>();
 
     }
 
